@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class panelNone : MonoBehaviour
+{
+    public void offPanelNone()
+    {
+        gameObject.SetActive(false);
+    }
+}
