@@ -20,29 +20,30 @@ public class SettingsTests : Host
         var on = new[] { shown.onBloom, shown.onFish, shown.onVignette, shown.OnVolume };
         var off = new[] { shown.offBloom, shown.offFish, shown.offVignette, shown.OffVolume };
 
-        settings.OffBloom();
-        settings.OffFish();
-        settings.OffVignette();
-        settings.OffSoundVolume();
-        Assert.Equal(0, AudioListener.volume);
-        camera.Update();
-        shown.Update();
-        Assert.All(effects, e => Assert.False(e.enabled));
-        Assert.All(on, o => Assert.False(o.activeSelf));
-        Assert.All(off, o => Assert.True(o.activeSelf));
-        Assert.All(new[] { "bloom", "fish", "vignette", "Volume" }, key => Assert.Equal(0, PlayerPrefs.GetInt(key)));
-
-        settings.OnBloom();
-        settings.OnFish();
-        settings.OnVignette();
-        settings.OnSoundVolume();
-        Assert.Equal(1, AudioListener.volume);
-        camera.Update();
-        shown.Update();
-        Assert.All(effects, e => Assert.True(e.enabled));
-        Assert.All(on, o => Assert.True(o.activeSelf));
-        Assert.All(off, o => Assert.False(o.activeSelf));
-        Assert.All(new[] { "bloom", "fish", "vignette", "Volume" }, key => Assert.Equal(1, PlayerPrefs.GetInt(key)));
+        foreach (int value in new[] { 0, 1 })
+        {
+            if (value == 0)
+            {
+                settings.OffBloom();
+                settings.OffFish();
+                settings.OffVignette();
+                settings.OffSoundVolume();
+            }
+            else
+            {
+                settings.OnBloom();
+                settings.OnFish();
+                settings.OnVignette();
+                settings.OnSoundVolume();
+            }
+            Assert.Equal(value, AudioListener.volume);
+            camera.Update();
+            shown.Update();
+            Assert.All(effects, e => Assert.Equal(value == 1, e.enabled));
+            Assert.All(on, o => Assert.Equal(value == 1, o.activeSelf));
+            Assert.All(off, o => Assert.Equal(value == 0, o.activeSelf));
+            Assert.All(new[] { "bloom", "fish", "vignette", "Volume" }, key => Assert.Equal(value, PlayerPrefs.GetInt(key)));
+        }
 
         AudioListener.volume = 0;
         settings.Update();
