@@ -75,9 +75,10 @@ public class MenuTests : Host
     [Fact]
     public void LevelListUnlocksTheLevelsReachedAndLoadsThem()
     {
-        var (manager, levels, unlockedIcon) = LevelList(3);
-        Assert.Equal(3, LvlManager.countUnlockedLvls);
-        Assert.Equal(new[] { 1, 2, 3 }, Unlocked(levels, unlockedIcon));
+        // Level 1 finished once: level 2 opens.
+        var (manager, levels, unlockedIcon) = LevelList(1);
+        Assert.Equal(1, LvlManager.countUnlockedLvls);
+        Assert.Equal(new[] { 1, 2 }, Unlocked(levels, unlockedIcon));
         for (int i = 1; i <= 20; i++)
         {
             typeof(LvlManager).GetMethod("lvl" + i).Invoke(manager, null);
@@ -87,8 +88,8 @@ public class MenuTests : Host
 
     [Theory]
     [InlineData(0, 1)]
-    [InlineData(20, 20)]
-    public void LevelOneIsAlwaysUnlockedAndLevelNFromProgressN(int progress, int lastUnlocked)
+    [InlineData(19, 20)]
+    public void LevelOneIsAlwaysUnlockedAndLevelNAfterNMinusOneFinished(int progress, int lastUnlocked)
     {
         var (_, levels, unlockedIcon) = LevelList(progress);
         Assert.Equal(Enumerable.Range(1, lastUnlocked), Unlocked(levels, unlockedIcon));

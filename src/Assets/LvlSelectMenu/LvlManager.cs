@@ -37,97 +37,97 @@ public class LvlManager : MonoBehaviour
             unlockedLvl1.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl1.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 2)
+        if (countUnlockedLvls >= 1)
         {
             unlockedLvl2.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl2.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 3)
+        if (countUnlockedLvls >= 2)
         {
             unlockedLvl3.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl3.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 4)
+        if (countUnlockedLvls >= 3)
         {
             unlockedLvl4.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl4.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 5)
+        if (countUnlockedLvls >= 4)
         {
             unlockedLvl5.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl5.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 6)
+        if (countUnlockedLvls >= 5)
         {
             unlockedLvl6.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl6.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 7)
+        if (countUnlockedLvls >= 6)
         {
             unlockedLvl7.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl7.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 8)
+        if (countUnlockedLvls >= 7)
         {
             unlockedLvl8.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl8.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 9)
+        if (countUnlockedLvls >= 8)
         {
             unlockedLvl9.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl9.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 10)
+        if (countUnlockedLvls >= 9)
         {
             unlockedLvl10.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl10.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 11)
+        if (countUnlockedLvls >= 10)
         {
             unlockedLvl11.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl11.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 12)
+        if (countUnlockedLvls >= 11)
         {
             unlockedLvl12.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl12.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 13)
+        if (countUnlockedLvls >= 12)
         {
             unlockedLvl13.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl13.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 14)
+        if (countUnlockedLvls >= 13)
         {
             unlockedLvl14.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl14.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 15)
+        if (countUnlockedLvls >= 14)
         {
             unlockedLvl15.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl15.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 16)
+        if (countUnlockedLvls >= 15)
         {
             unlockedLvl16.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl16.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 17)
+        if (countUnlockedLvls >= 16)
         {
             unlockedLvl17.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl17.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 18)
+        if (countUnlockedLvls >= 17)
         {
             unlockedLvl18.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl18.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 19)
+        if (countUnlockedLvls >= 18)
         {
             unlockedLvl19.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl19.GetComponent<Button>().interactable = true;
         }
-        if (countUnlockedLvls >= 20)
+        if (countUnlockedLvls >= 19)
         {
             unlockedLvl20.GetComponent<Image>().sprite = unlockedIcon;
             unlockedLvl20.GetComponent<Button>().interactable = true;
